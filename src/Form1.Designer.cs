@@ -346,7 +346,7 @@ namespace Good_Night
 			this.NotifyIcon1.Icon = (System.Drawing.Icon)resources.GetObject("NotifyIcon1.Icon");
 			this.NotifyIcon1.Text = "Good Night";
 			this.NotifyIcon1.Visible = true;
-			this.NotifyIcon1.Click += new System.EventHandler(this.NotifyIcon1_ClickAdapter);
+			this.NotifyIcon1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.NotifyIcon1_ClickAdapter);
 			//
 			//ContextMenuStrip1
 			//

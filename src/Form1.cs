@@ -468,9 +468,8 @@ namespace Good_Night
 		Int32 wParam, Int32 lParam);
 		private void NotifyIcon1_ClickAdapter(System.Object sender, System.EventArgs e)
 		{
-			// The tray icon's Click is wired as a plain EventHandler, but NotifyIcon1_Click needs
-			// the mouse button, so the arguments are cast here. This relies on the tray icon
-			// passing MouseEventArgs.
+			// The tray icon's MouseClick passes MouseEventArgs, which NotifyIcon1_Click needs for
+			// the mouse button.
 			NotifyIcon1_Click(sender, (System.Windows.Forms.MouseEventArgs)e);
 		}
     }
