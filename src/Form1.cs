@@ -241,15 +241,15 @@ namespace Good_Night
                 }
                 else
                 {
-                    // timer counts down from the total, while progress counts up from zero toward
-                    // the same total.
-                    timer = second;
-                    ProgressBar1.Minimum = 0;
-                    ProgressBar1.Maximum = timer;
                     // A duration alone is not enough; at least one action must be checked before
                     // Timer1 starts.
                     if (rdoLogoff.Checked | rdoLock.Checked | rdoRestart.Checked | rdoSleep.Checked | rdoHibernate.Checked | rdoShutdown.Checked)
                     {
+                        // timer counts down from the total, while progress counts up from zero toward
+                        // the same total.
+                        timer = second;
+                        ProgressBar1.Minimum = 0;
+                        ProgressBar1.Maximum = timer;
                         Timer1.Interval = 1000;
                         Timer1.Enabled = true;
                         WindowState = FormWindowState.Minimized;
