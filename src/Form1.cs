@@ -17,6 +17,9 @@ namespace Good_Night
 			sc_monitorpower = 61808;
 			wm_syscommand = 274;
 			InitializeComponent();
+			// Mono's NotifyIcon does not join the container it is given, so it is added here for
+			// Dispose to remove the tray icon before the program ends.
+			components.Add(NotifyIcon1);
 		}
 
 		private int hour;
