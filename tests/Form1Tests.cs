@@ -33,7 +33,6 @@ public class Form1Tests : IDisposable
 	public void Dispose()
 	{
 		form.ContextMenuStrip1.Close();
-		form.NotifyIcon1.Dispose();
 		form.Dispose();
 	}
 
@@ -105,10 +104,13 @@ public class Form1Tests : IDisposable
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
-	public void ExitCloses(bool fromTray)
+	public void ExitClosesAndRemovesTheTrayIcon(bool fromTray)
 	{
+		bool trayIconRemoved = false;
+		form.NotifyIcon1.Disposed += delegate { trayIconRemoved = true; };
 		(fromTray ? form.ExitToolStripMenuItem1 : form.ExitToolStripMenuItem).PerformClick();
 		Assert.True(form.IsDisposed);
+		Assert.True(trayIconRemoved);
 	}
 
 	[Fact]
