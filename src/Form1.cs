@@ -402,9 +402,8 @@ namespace Good_Night
         private int wm_syscommand;
 		public void TurnOffDisplay()
 		{
-            Int32 result = 0;
             // The message is sent with sc_monitorpower and display_off as its parameters.
-            result = SendMessage(FindWindow(null, null).ToInt32(), wm_syscommand, sc_monitorpower, display_off);
+            SendMessage(FindWindow(null, null).ToInt32(), wm_syscommand, sc_monitorpower, display_off);
         }
         private const int display_off = 2;
 		private int action_timer;
